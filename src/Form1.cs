@@ -62,53 +62,55 @@ namespace M3uPlaylistGenerator
                 // Reloaded on every save, so changes made in the editor window count without
                 // restarting.
                 LoadSettings();
-                Stream file = saveFileDialog1.OpenFile();
-                TextWriter playlist = new StreamWriter(file); 
-                // Doubling the line ending leaves a blank line between playlist entries.
-                playlist.NewLine = playlist.NewLine + playlist.NewLine;
-                string[] filePaths = Directory.GetFiles(SourceBox.Text);
-                string type;
-                string outoutpath;
-                string outpath;
-                string dp;
-                foreach (string path in filePaths)
+                using (Stream file = saveFileDialog1.OpenFile())
                 {
-                    // Extension is the text after the last dot, e.g. "C:\Music\song.mp3" gives
-                    // "mp3". With no dot, LastIndexOf is -1, so the whole path is used. List
-                    // checks are case-sensitive, so "MP3" does not match "mp3".
-                    type = path.Substring(path.LastIndexOf(".") + 1);
-                    // Empty allow list: every file is written except denied extensions. When both
-                    // lists have entries, only the allow list decides.
-                    if (allowed.Count == 0)
+                    TextWriter playlist = new StreamWriter(file); 
+                    // Doubling the line ending leaves a blank line between playlist entries.
+                    playlist.NewLine = playlist.NewLine + playlist.NewLine;
+                    string[] filePaths = Directory.GetFiles(SourceBox.Text);
+                    string type;
+                    string outoutpath;
+                    string outpath;
+                    string dp;
+                    foreach (string path in filePaths)
                     {
-                        if (!denied.Contains(type))
+                        // Extension is the text after the last dot, e.g. "C:\Music\song.mp3" gives
+                        // "mp3". With no dot, LastIndexOf is -1, so the whole path is used. List
+                        // checks are case-sensitive, so "MP3" does not match "mp3".
+                        type = path.Substring(path.LastIndexOf(".") + 1);
+                        // Empty allow list: every file is written except denied extensions. When both
+                        // lists have entries, only the allow list decides.
+                        if (allowed.Count == 0)
                         {
-                            // GetFiles already returns paths that include the folder. Path.Combine
-                            // returns a rooted second argument unchanged.
-                            outoutpath = Path.Combine(SourceBox.Text, path);
-                            playlist.WriteLine(outoutpath);
+                            if (!denied.Contains(type))
+                            {
+                                // GetFiles already returns paths that include the folder. Path.Combine
+                                // returns a rooted second argument unchanged.
+                                outoutpath = Path.Combine(SourceBox.Text, path);
+                                playlist.WriteLine(outoutpath);
+                            }
+                        }
+                        else if (denied.Count == 0)
+                        {
+                            if (allowed.Contains(type))
+                            {
+                                outpath = Path.Combine(SourceBox.Text, path);
+                                playlist.WriteLine(outpath);
+                            }
+                        }
+                        else
+                        {
+                            if (allowed.Contains(type))
+                            {
+                                dp = Path.Combine(SourceBox.Text, path);
+                                playlist.WriteLine(dp);
+                            }
                         }
                     }
-                    else if (denied.Count == 0)
-                    {
-                        if (allowed.Contains(type))
-                        {
-                            outpath = Path.Combine(SourceBox.Text, path);
-                            playlist.WriteLine(outpath);
-                        }
-                    }
-                    else
-                    {
-                        if (allowed.Contains(type))
-                        {
-                            dp = Path.Combine(SourceBox.Text, path);
-                            playlist.WriteLine(dp);
-                        }
-                    }
+                    // Flush before closing the stream so buffered lines reach the file.
+                    playlist.Flush();
+                    file.Close();
                 }
-                // Flush before closing the stream so buffered lines reach the file.
-                playlist.Flush();
-                file.Close();
             }
         }
 
