@@ -69,9 +69,6 @@ namespace M3uPlaylistGenerator
                     playlist.NewLine = playlist.NewLine + playlist.NewLine;
                     string[] filePaths = Directory.GetFiles(SourceBox.Text);
                     string type;
-                    string outoutpath;
-                    string outpath;
-                    string dp;
                     foreach (string path in filePaths)
                     {
                         // Extension is the text after the last dot, e.g. "C:\Music\song.mp3" gives
@@ -86,24 +83,21 @@ namespace M3uPlaylistGenerator
                             {
                                 // GetFiles already returns paths that include the folder. Path.Combine
                                 // returns a rooted second argument unchanged.
-                                outoutpath = Path.Combine(SourceBox.Text, path);
-                                playlist.WriteLine(outoutpath);
+                                playlist.WriteLine(Path.Combine(SourceBox.Text, path));
                             }
                         }
                         else if (denied.Count == 0)
                         {
                             if (allowed.Contains(type))
                             {
-                                outpath = Path.Combine(SourceBox.Text, path);
-                                playlist.WriteLine(outpath);
+                                playlist.WriteLine(Path.Combine(SourceBox.Text, path));
                             }
                         }
                         else
                         {
                             if (allowed.Contains(type))
                             {
-                                dp = Path.Combine(SourceBox.Text, path);
-                                playlist.WriteLine(dp);
+                                playlist.WriteLine(Path.Combine(SourceBox.Text, path));
                             }
                         }
                     }
