@@ -222,11 +222,11 @@ namespace M3uPlaylistGenerator
             if (IgnoreListBox.Items.Count > 0)
             {
                 // Values already in the allow list are skipped so the move makes no duplicates.
-                foreach (string allow in IgnoreListBox.Items)
+                foreach (string ignore in IgnoreListBox.Items)
                 {
-                    if (!AllowListbox.Items.Contains(allow))
+                    if (!AllowListbox.Items.Contains(ignore))
                     {
-                        AllowListbox.Items.Add(allow);
+                        AllowListbox.Items.Add(ignore);
                     }
                 }
                 IgnoreListBox.Items.Clear();
