@@ -203,8 +203,8 @@ namespace M3uPlaylistGenerator
         {
             if (AllowListbox.Items.Count > 0)
             {
-                // The items are copied first and cleared after the loop, because changing Items
-                // while enumerating it would throw.
+                // The list is cleared only after the loop, because changing Items while enumerating
+                // it would throw.
                 foreach (string allow in AllowListbox.Items)
                 {
                     if (!IgnoreListBox.Items.Contains(allow))
